@@ -681,6 +681,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
     //Game Fin Winner
     void whoWinner()
     {
+        listWinner.Clear();
         Winner youWin = new Winner();
         youWin.name = gameManager.stringYouName;
         youWin.value = TextMeshScripts.yourScoreGlobal;
@@ -715,11 +716,11 @@ public class NewCreateCardPrefab : MonoBehaviour {
         }
         if (youWin.value > gameManager.Max_value)
         {
-            PlayerPrefs.SetInt("Max_value", youWin.value);
+            PlayerPrefs.SetInt("Max_value", gameManager.Max_value = youWin.value);
         }
         if (youWin.value < gameManager.Min_value)
         {
-            PlayerPrefs.SetInt("Min_value", youWin.value);
+            PlayerPrefs.SetInt("Min_value", gameManager.Min_value = youWin.value);
         }
         PlayerPrefs.SetInt("last_game_you_value", youWin.value);
         PlayerPrefs.SetInt("last_game_player1_value", player1Win.value);
