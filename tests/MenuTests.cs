@@ -14,13 +14,13 @@ public class MenuTests
 		Assert.Equal(new[] { "Game", "Rules", "Settings", "Scores" }, GUI.drawn.Where(i => i.kind == "button" && i.text != "").Select(i => i.text));
 		Assert.Equal("fontSmall", Play.Item("Game").font);
 		Assert.Equal(1, Play.Out.ToString().Split('\n').Count(l => l.Contains("showInterstitial")));
-		Assert.Equal("blueMainMenuBackground", Play.Find("menuBackground").renderer.material.name);
+		Assert.Equal("blueMainMenuBackground", GameObject.Find("menuBackground").renderer.material.name);
 		Assert.Equal("3", Play.Pref("Hard"));
 
 		Play.Start("ru_RU.UTF-8", 1024, 768, prefs: "Theme=3\n");
 		Assert.NotNull(Play.Item("Игра"));
 		Assert.Equal("fontNormal", Play.Item("Игра").font);
-		Assert.Equal("redMainMenuBackground", Play.Find("menuBackground").renderer.material.name);
+		Assert.Equal("redMainMenuBackground", GameObject.Find("menuBackground").renderer.material.name);
 	}
 
 	[Fact]
@@ -28,8 +28,8 @@ public class MenuTests
 	{
 		Play.Start();
 		Play.Press("Game");
-		Assert.False(Play.Find("MenuSceneController") != null);
-		Assert.True(Play.Find("GameController") != null);
+		Assert.False(GameObject.Find("MenuSceneController") != null);
+		Assert.True(GameObject.Find("GameController") != null);
 		Assert.Equal(8, NewCreateCardPrefab.cardE.Count);
 		Assert.NotNull(Play.Styled("customTogglePause"));
 	}
@@ -65,7 +65,7 @@ public class MenuTests
 		Assert.Equal("PlayerBob", Play.Pref("YouName"));
 		Assert.Equal("1", Play.Pref("Theme"));
 		Assert.Equal("1", Play.Pref("Hard"));
-		Assert.Equal("greenMainMenuBackground", Play.Find("menuBackground").renderer.material.name);
+		Assert.Equal("greenMainMenuBackground", GameObject.Find("menuBackground").renderer.material.name);
 	}
 
 	[Fact]

@@ -154,21 +154,13 @@ static class Play
 		return File.ReadAllLines(Prefs).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1)).FirstOrDefault();
 	}
 
-	public static GameObject Find(string name)
+	// Plays our cards until the round is over.
+	public static void PlayRound(Action atTurn = null)
 	{
-		return Engine.objects.FirstOrDefault(o => o.name == name && o.activeSelf);
-	}
-
-	// Plays our cards until the round is over; returns the number of tricks we played.
-	public static int PlayRound(Action atTurn = null)
-	{
-		int played = 0;
 		while (WaitTurn())
 		{
 			if (atTurn != null) atTurn();
 			PlayCard(Playable());
-			played++;
 		}
-		return played;
 	}
 }

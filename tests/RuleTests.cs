@@ -144,14 +144,14 @@ public class RuleTests
 		Play.Press("Continue");
 		Assert.Equal(5, NewCreateCardPrefab.gameMode);
 		Assert.Equal(new[] { "-20(0)", "4(0)", "6(0)", "-2(0)", "Round 5: king of hearts -16" },
-			new[] { "yourScore", "player1Score", "player2Score", "player3Score", "GameModeText" }.Select(n => Play.Find(n).GetComponent<TextMesh>().text));
+			new[] { "yourScore", "player1Score", "player2Score", "player3Score", "GameModeText" }.Select(n => GameObject.Find(n).GetComponent<TextMesh>().text));
 
 		Play.Start(prefs: saved);
 		Play.Press("Game");
 		Play.Press("New game");
 		Assert.Equal("0", Play.Pref("Continue"));
 		Assert.Equal(1, NewCreateCardPrefab.gameMode);
-		Assert.Equal("0(0)", Play.Find("yourScore").GetComponent<TextMesh>().text);
+		Assert.Equal("0(0)", GameObject.Find("yourScore").GetComponent<TextMesh>().text);
 	}
 
 	[Fact]

@@ -23,14 +23,14 @@ public class TableTests
 		Assert.Equal(NewCreateCardPrefab.youPlayer.Select(Material), cards.Select(c => c.renderer.material.name));
 		Assert.True(cards.Take(4).All(c => c.transform.position.z == 16 && c.transform.position.y < cards[4].transform.position.y));
 		Assert.True(cards.Skip(4).All(c => c.transform.position.z == 18));
-		Assert.Equal(new[] { "Player", "Oleg", "Alex", "Ivan", "0(0)" }, new[] { "yourName", "player1", "player2", "player3", "player1Score" }.Select(n => Play.Find(n).GetComponent<TextMesh>().text));
-		TextMesh round = Play.Find("GameModeText").GetComponent<TextMesh>();
+		Assert.Equal(new[] { "Player", "Oleg", "Alex", "Ivan", "0(0)" }, new[] { "yourName", "player1", "player2", "player3", "player1Score" }.Select(n => GameObject.Find(n).GetComponent<TextMesh>().text));
+		TextMesh round = GameObject.Find("GameModeText").GetComponent<TextMesh>();
 		Assert.Equal("Round 1: tricks -2", round.text);
 		float alpha = round.renderer.material.color.a;
 		Host.Frames(30);
 		Assert.True(round.renderer.material.color.a < alpha);
-		Assert.Equal("blueBackground", Play.Find("background").renderer.material.name);
-		Assert.Equal("bigPlancaBlue", Play.Find("bigPlanka").renderer.material.name);
+		Assert.Equal("blueBackground", GameObject.Find("background").renderer.material.name);
+		Assert.Equal("bigPlancaBlue", GameObject.Find("bigPlanka").renderer.material.name);
 	}
 
 	[Fact]
@@ -84,7 +84,7 @@ public class TableTests
 		Assert.Equal(trick, NewCreateCardPrefab.bita);
 		string[] labels = { "yourScore", "player1Score", "player2Score", "player3Score" };
 		for (int seat = 0; seat < 4; seat++)
-			Assert.Equal(seat == taker ? "0(-2)" : "0(0)", Play.Find(labels[seat]).GetComponent<TextMesh>().text);
+			Assert.Equal(seat == taker ? "0(-2)" : "0(0)", GameObject.Find(labels[seat]).GetComponent<TextMesh>().text);
 		Assert.Equal(taker, NewCreateCardPrefab.stol.Count > 0 ? NewCreateCardPrefab.stol[0].player : 0);
 	}
 
@@ -94,14 +94,14 @@ public class TableTests
 		Play.Start();
 		Play.Press("Game");
 		Play.PlayRound();
-		Assert.Equal("Round played. Tap for the next round.", Play.Find("GameModeText").GetComponent<TextMesh>().text);
+		Assert.Equal("Round played. Tap for the next round.", GameObject.Find("GameModeText").GetComponent<TextMesh>().text);
 		int[] round = { TextMeshScripts.yourScoreValue, TextMeshScripts.player1ScoreValue, TextMeshScripts.player2ScoreValue, TextMeshScripts.player3ScoreValue };
 		Assert.Equal(-16, round.Sum());
 		Host.Click(400, 200);
 		Assert.Equal(2, NewCreateCardPrefab.gameMode);
 		Assert.Equal(8, NewCreateCardPrefab.cardE.Count);
-		Assert.Equal("Round 2: jacks and kings -2", Play.Find("GameModeText").GetComponent<TextMesh>().text);
-		Assert.Equal(round[1] + "(0)", Play.Find("player1Score").GetComponent<TextMesh>().text);
+		Assert.Equal("Round 2: jacks and kings -2", GameObject.Find("GameModeText").GetComponent<TextMesh>().text);
+		Assert.Equal(round[1] + "(0)", GameObject.Find("player1Score").GetComponent<TextMesh>().text);
 		Assert.Equal(new[] { "1", "2", round[0].ToString(), round[3].ToString() }, new[] { "Continue", "GameMode", "yourScoreGlobal", "player3ScoreGlobal" }.Select(Play.Pref));
 	}
 
@@ -116,13 +116,13 @@ public class TableTests
 		Assert.Equal("Player " + TextMeshScripts.yourScoreGlobal, labels[0]);
 		Assert.Equal(TextMeshScripts.player2ScoreGlobal, int.Parse(labels.First(l => l.StartsWith("Alex ")).Substring(5)));
 		Assert.Equal("You won!", labels[4]);
-		Assert.NotNull(Play.Find("fireWork(Clone)"));
+		Assert.NotNull(GameObject.Find("fireWork(Clone)"));
 		Assert.Equal(new[] { "0", "1", TextMeshScripts.yourScoreGlobal.ToString() }, new[] { "Continue", "total_wins_value", "Max_value" }.Select(Play.Pref));
 		Play.Press("New game");
 		Assert.Null(Play.Item("New game"));
 		Assert.Equal(1, NewCreateCardPrefab.gameMode);
 		Assert.Equal(8, NewCreateCardPrefab.cardE.Count);
-		Assert.Equal("0(0)", Play.Find("yourScore").GetComponent<TextMesh>().text);
+		Assert.Equal("0(0)", GameObject.Find("yourScore").GetComponent<TextMesh>().text);
 	}
 
 	[Fact]
@@ -132,16 +132,16 @@ public class TableTests
 		Play.Press("Game");
 		Play.Press("Continue");
 		Play.Press(Play.Styled("customTogglePause"));
-		Assert.False(Play.Find("GameController").GetComponent<NewCreateCardPrefab>().enabled);
+		Assert.False(GameObject.Find("GameController").GetComponent<NewCreateCardPrefab>().enabled);
 		Play.Press("Continue");
-		Assert.True(Play.Find("GameController").GetComponent<NewCreateCardPrefab>().enabled);
+		Assert.True(GameObject.Find("GameController").GetComponent<NewCreateCardPrefab>().enabled);
 
 		Play.Press(Play.Styled("customTogglePause"));
 		Play.Press("Settings");
 		Play.Press(Play.Styled("customButtonR"));
 		Play.Press(Play.Styled("customButtonQ"));
-		Assert.Equal("redBackground", Play.Find("background").renderer.material.name);
-		Assert.Equal("leftRedShirt", Play.Find("leftShird").renderer.material.name);
+		Assert.Equal("redBackground", GameObject.Find("background").renderer.material.name);
+		Assert.Equal("leftRedShirt", GameObject.Find("leftShird").renderer.material.name);
 		Assert.Equal(new[] { "3", "2" }, new[] { "Theme", "Hard" }.Select(Play.Pref));
 		Assert.Equal(2, NewCreateCardPrefab.hard);
 		Play.Press("Back");
@@ -149,7 +149,7 @@ public class TableTests
 		Assert.True(Play.Item("Game").enabled);
 		Assert.Empty(NewCreateCardPrefab.cardE);
 		Assert.Equal(0, TextMeshScripts.yourScoreGlobal);
-		Assert.Equal("redMainMenuBackground", Play.Find("menuBackground").renderer.material.name);
+		Assert.Equal("redMainMenuBackground", GameObject.Find("menuBackground").renderer.material.name);
 
 		Play.Press("Game");
 		Play.Press("New game");
