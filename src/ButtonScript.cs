@@ -492,7 +492,7 @@ public class ButtonScript : MonoBehaviour
         float heightRect = Screen.width / 8;
         // The sound button sits one button width plus width/32 further left than the pause button,
         // so the two never overlap.
-        float space = Screen.width / 8 + Screen.width / 32;
+        float space = Screen.width / 16 + Screen.width / 8 + Screen.width / 32;
         float widthRect = Screen.height / 13;
         float spaceH = Screen.height / 26;
 

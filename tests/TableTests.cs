@@ -163,8 +163,10 @@ public class TableTests
 		Play.Start(seed: 2);
 		Play.Press("Game");
 		Play.WaitTurn();
-		Play.Press(Play.Styled("customToggleSound"));
+		Rect sound = Play.Styled("customToggleSound").rect;
+		Host.Click(sound.x + sound.width - 2, sound.y + sound.height / 2);
 		Assert.Equal("1", Play.Pref("Sound"));
+		Assert.Null(Play.Item("Continue"));
 		Play.PlayCard(Play.Playable());
 		Play.WaitTurn();
 		Assert.Contains("[sound] click", Play.Out.ToString());
