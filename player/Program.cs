@@ -9,7 +9,7 @@ public static class Program
 {
 	public static void Main(string[] args)
 	{
-		int width = 800, height = 480;
+		int width = 480, height = 800;
 		string prefs = "playerprefs.txt";
 		for (int i = 0; i + 1 < args.Length; i += 2)
 		{

@@ -12,14 +12,14 @@ public class MenuTests
 	{
 		Play.Start("en_US.UTF-8");
 		Assert.Equal(new[] { "Game", "Rules", "Settings", "Scores" }, GUI.drawn.Where(i => i.kind == "button" && i.text != "").Select(i => i.text));
-		Assert.Equal("fontSmall", Play.Item("Game").font);
+		Assert.Equal("fontNormal", Play.Item("Game").font);
 		Assert.Equal(1, Play.Out.ToString().Split('\n').Count(l => l.Contains("showInterstitial")));
 		Assert.Equal("blueMainMenuBackground", GameObject.Find("menuBackground").renderer.material.name);
 		Assert.Equal("3", Play.Pref("Hard"));
 
-		Play.Start("ru_RU.UTF-8", 1024, 768, prefs: "Theme=3\n");
+		Play.Start("ru_RU.UTF-8", 600, 1024, prefs: "Theme=3\n");
 		Assert.NotNull(Play.Item("Игра"));
-		Assert.Equal("fontNormal", Play.Item("Игра").font);
+		Assert.Equal("fontLarge", Play.Item("Игра").font);
 		Assert.Equal("redMainMenuBackground", GameObject.Find("menuBackground").renderer.material.name);
 	}
 

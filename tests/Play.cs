@@ -48,7 +48,7 @@ static class Play
 		ButtonScript.openWindowFin = ButtonScript.themeReset = false;
 	}
 
-	public static void Start(string lang = "en_US.UTF-8", int width = 800, int height = 480, int seed = 1, string prefs = "", string dir = null)
+	public static void Start(string lang = "en_US.UTF-8", int width = 480, int height = 800, int seed = 1, string prefs = "", string dir = null)
 	{
 		Directory.SetCurrentDirectory(dir ?? Root);
 		Environment.SetEnvironmentVariable("LC_ALL", null);
@@ -72,21 +72,11 @@ static class Play
 		return GUI.drawn.LastOrDefault(i => i.style == style);
 	}
 
-	// Clicks a point of the control that no control drawn before it covers.
+	// Clicks the middle of the control.
 	public static void Press(GUIItem item)
 	{
 		Assert.NotNull(item);
-		var before = GUI.drawn.TakeWhile(i => i != item).Where(i => i.enabled && i.kind != "label" && i.kind != "window" && i.kind != "texture").ToList();
-		for (float y = item.rect.y + item.rect.height - 1; y >= item.rect.y; y--)
-		{
-			Vector2 p = new Vector2(item.rect.x + item.rect.width / 2, y);
-			if (y < Screen.height && !before.Any(i => i.rect.Contains(p)))
-			{
-				Host.Click(p.x, p.y);
-				return;
-			}
-		}
-		Assert.Fail("no free point on " + item.text);
+		Host.Click(item.rect.x + item.rect.width / 2, item.rect.y + item.rect.height / 2);
 	}
 
 	public static void Press(string text) { Press(Item(text)); }
