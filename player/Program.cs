@@ -7,9 +7,12 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
+	// The portrait screen the scripts lay out.
+	public const int Width = 480, Height = 800;
+
 	public static void Main(string[] args)
 	{
-		int width = 480, height = 800;
+		int width = Width, height = Height;
 		string prefs = "playerprefs.txt";
 		for (int i = 0; i + 1 < args.Length; i += 2)
 		{

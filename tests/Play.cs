@@ -48,7 +48,7 @@ static class Play
 		ButtonScript.openWindowFin = ButtonScript.themeReset = false;
 	}
 
-	public static void Start(string lang = "en_US.UTF-8", int width = 480, int height = 800, int seed = 1, string prefs = "", string dir = null)
+	public static void Start(string lang = "en_US.UTF-8", int width = Program.Width, int height = Program.Height, int seed = 1, string prefs = "", string dir = null)
 	{
 		Directory.SetCurrentDirectory(dir ?? Root);
 		Environment.SetEnvironmentVariable("LC_ALL", null);

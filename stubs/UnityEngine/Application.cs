@@ -35,7 +35,7 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width = 800, height = 480;
+        public static int width, height;
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
