@@ -8,7 +8,7 @@ using Card = NewCreateCardPrefab.Card;
 /// <summary>The rules the jobs rest on, checked over whole games played through the scene.</summary>
 public class RuleTests
 {
-	static Card Taker(List<Card> trick)
+	internal static Card Taker(List<Card> trick)
 	{
 		return trick.Where(c => c.color == trick[0].color).OrderBy(c => c.value).Last();
 	}

@@ -79,7 +79,7 @@ public class TableTests
 		Play.PlayCard(Play.Playable());
 		Play.Until(() => NewCreateCardPrefab.stol.Count == 4);
 		var trick = NewCreateCardPrefab.stol.ToList();
-		int taker = trick.Where(c => c.color == trick[0].color).OrderBy(c => c.value).Last().player;
+		int taker = RuleTests.Taker(trick).player;
 		Play.Until(() => NewCreateCardPrefab.bita.Count == 4);
 		Assert.Equal(trick, NewCreateCardPrefab.bita);
 		string[] labels = { "yourScore", "player1Score", "player2Score", "player3Score" };
