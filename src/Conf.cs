@@ -35,7 +35,7 @@ public static class Conf {
 	}
 	public static string GetOption(string OptionName){
 		string input = Localisation.getStringOptions;
-		// Splits on '\n' only, so lines ending in "\r\n" keep a trailing '\r' in their values.
+		// Splits on '\n'; a trailing '\r' of "\r\n" line endings is trimmed from each line.
 		string[] lines = input.Split("\n"[0]);
 
 		string sline;
@@ -43,7 +43,7 @@ public static class Conf {
 		string returner = null;
 		foreach (string line in lines)
 		{
-			sline = line;
+			sline = line.TrimEnd('\r');
 			string[] sep = sline.Split(ch);
 			// The last matching line wins; a missing option returns null, and a matching line with
 			// no '=' throws on sep[1].
@@ -70,9 +70,9 @@ public static class Conf {
 		foreach (string line in lines)
 		{
 			TwoStrings tpl = new TwoStrings();
-			sline = line;
-			// A value containing '=' is cut at that '=', because only sep[1] is kept.
-			string[] sep = sline.Split(ch);
+			sline = line.TrimEnd('\r');
+			// Split at the first '=' only, so a value may itself contain '='.
+			string[] sep = sline.Split(ch, 2);
 			if ((sep.Length > 1)&&(sep[0]!=null)&&(sep[1]!=null)) {
 				tpl.IOString=sep[0];
 				tpl.TargetString=sep[1];

@@ -121,5 +121,9 @@ public class MenuTests
 		Assert.Contains(Conf.ReadLangFile("en", "GUI.txt"), s => s.IOString == "mode3 header" && s.TargetString == "Queens");
 		Assert.Equal("New game", Conf.GetLocalGUIString("Newgame"));
 		Assert.Equal("no such key", Conf.GetLocalGUIString("no such key"));
+
+		File.WriteAllText(Conf.CONF_FILE, "Language=en\r\nHard=2\r\n");
+		Play.Start(dir: dir);
+		Assert.Equal("2", Conf.GetOption("Hard"));
 	}
 }
