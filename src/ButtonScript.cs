@@ -351,14 +351,12 @@ public class ButtonScript : MonoBehaviour
             if (scrollVelocity != 0.0f)
             {
                 // Elapsed time since the last move, as a fraction of inertiaDuration. Lerp clamps
-                // t to 0..1, so the velocity would reach zero at t = 1, which is 0.5 s.
+                // t to 0..1, so the velocity reaches zero at t = 1, which is 0.5 s.
                 float t = (Time.time - timeTouchPhaseEnded) / inertiaDuration;
                 float frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);
                 scrollPosition.y += frameVelocity * Time.deltaTime;
-                // t is compared with inertiaDuration, which is 0.5, so the velocity is zeroed once
-                // t reaches 0.5. That is 0.25 s after the last move, when Lerp is still at half
-                // speed. Example: 600 px/s is cut off at about 300 px/s.
-                if (t >= inertiaDuration)
+                // Once t reaches 1 the velocity has eased to zero, so the inertia stops.
+                if (t >= 1)
                 {
                     scrollVelocity = 0;
                 }
