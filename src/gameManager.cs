@@ -594,7 +594,7 @@ public class gameManager : MonoBehaviour
 				float frameVelocity = Mathf.Lerp(scrollVelocity, 0.0f, t);
 				scrollPosition.y += frameVelocity * Time.deltaTime;
 				
-				if (t >= inertiaDuration)
+				if (t >= 1)
 				{
 					scrollVelocity = 0.0f;
 				}
