@@ -806,9 +806,6 @@ public class gameManager : MonoBehaviour
 				GUILayout.Label(mode9_header, customText);
 				GUILayout.Label(mode9, customTextWhite);
 				GUILayout.Label(enter, customText);
-				GUILayout.Label(mode9_header, customText);
-				GUILayout.Label(mode9, customTextWhite);
-				GUILayout.Label(enter, customText);
 				GUILayout.Label(mode10_header, customText);
 				GUILayout.Label(mode10, customTextWhite);
 				GUILayout.Label(enter, customText);
