@@ -63,7 +63,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
 		randomCard ();
 		cardIniz ();
 		createCardComputer ();
-		firstMove (UnityEngine.Random.Range(0,3));
+		firstMove (UnityEngine.Random.Range(0,4));
 
 
 	}
@@ -90,7 +90,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
             randomCard();
             cardIniz();
             createCardComputer();
-            firstMove(UnityEngine.Random.Range(0, 3));
+            firstMove(UnityEngine.Random.Range(0, 4));
             newGame = false;
             this.GetComponent<TextMeshScripts>().yourScore.text = TextMeshScripts.yourScoreGlobal + "(" + TextMeshScripts.yourScoreValue + ")";
             this.GetComponent<TextMeshScripts>().player1Score.text = TextMeshScripts.player1ScoreGlobal + "(" + TextMeshScripts.player1ScoreValue + ")";
@@ -780,7 +780,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
 
         preferenceSave();
 
-        int secondCon = UnityEngine.Random.Range(0, 3);
+        int secondCon = UnityEngine.Random.Range(0, 4);
         firstMove(secondCon);
     }
     //New game
