@@ -1750,6 +1750,8 @@ public class NewCreateCardPrefab : MonoBehaviour {
 	/// slightly different z (12, 12.5, 13), so they never share a depth.
 	/// </summary>
 	void createCardComputer(){
+		// The planes of an earlier game go first, so a new game leaves no copies behind.
+		Destroy(cardL); Destroy(cardU); Destroy(cardR);
 			positionL=new Vector3(-sx/2-widthCard/2, heightCard/2, 12);
 			cardL=Instantiate(planeShirt) as GameObject; 
 		cardL.transform.position = positionL;
