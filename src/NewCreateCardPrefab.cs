@@ -134,7 +134,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
 		}	
 		// -1 means no trick is waiting to be cleared; any other value is the next leader.
 		if (moveTable != -1) {
-			Example(moveTable);
+			trickFin(moveTable);
 			moveTable=-1;
 		}
 
@@ -225,13 +225,13 @@ public class NewCreateCardPrefab : MonoBehaviour {
                     selObjectCard.value = selectedObject.GetComponent<componentCandV>().value;
                     selObjectCard.player = selectedObject.GetComponent<componentCandV>().player;
 
-                            Card bobstol = new Card();
-                              bobstol.color=selObjectCard.color;
-                              bobstol.value=selObjectCard.value;
-                              bobstol.player=selObjectCard.player;
-                              bobstol.materialCard=selObjectCard.materialCard;
+                            Card stolCard = new Card();
+                              stolCard.color=selObjectCard.color;
+                              stolCard.value=selObjectCard.value;
+                              stolCard.player=selObjectCard.player;
+                              stolCard.materialCard=selObjectCard.materialCard;
 
-                              stol.Add(bobstol);
+                              stol.Add(stolCard);
                     // Blocks a second play and stops drag handling until the opponents have
                     // answered.
                     start = true;
@@ -239,7 +239,6 @@ public class NewCreateCardPrefab : MonoBehaviour {
 					// Card objects are named by their index in cardE when dealt, so this parses
 					// back to that index.
 					positionDelete=int.Parse(selectedObject.name);
-					float distance=Vector3.Distance(selectedObject.transform.position, new Vector3(0,0,depth));
 					MoveCardReliase(new Vector3(0, 0, depth), selectedObject, 30, 0);
                 }
 
@@ -406,15 +405,15 @@ public class NewCreateCardPrefab : MonoBehaviour {
 	/// of suit 2; the 12 wins.
 	/// </summary>
 	int stolMove(){
-		int stringMove=stol[0].player;
+		int taker=stol[0].player;
 		int cardValue=stol[0].value;
 		for (int i=1; i<=3; i++) {
 			if (stol[i].color==stol[0].color && stol[i].value>cardValue){
 				cardValue=stol[i].value;
-				stringMove=stol[i].player;
+				taker=stol[i].player;
 			}			
 		}
-		return stringMove;
+		return taker;
 	}
 
 	private int positionDelete=-1;
@@ -456,7 +455,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
     /// or lets the trick winner lead. Modes that score only certain cards end early once every such
     /// card is in bita. Example: mode 3 stops when all four 12s are taken, even with tricks left.
     /// </summary>
-    void Example(int firstMoveContinue)
+    void trickFin(int firstMoveContinue)
     {
         // Must run first, so that the four table cards are counted in bita by the end-of-round
         // checks below.
@@ -780,8 +779,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
 
         preferenceSave();
 
-        int secondCon = UnityEngine.Random.Range(0, 4);
-        firstMove(secondCon);
+        firstMove(UnityEngine.Random.Range(0, 4));
     }
     //New game
     void gameFin(){
@@ -1675,9 +1673,9 @@ public class NewCreateCardPrefab : MonoBehaviour {
         }
     }
     //обработка первого хода
-    void firstMove(int obj)
+    void firstMove(int player)
     {
-        switch (obj)
+        switch (player)
         {
             case 0:
                 moveTrigger = true;
@@ -1806,8 +1804,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
 				cardE[i].GetComponent<componentCandV>().player=youPlayer[i].player;
 
 				// The name stores the deal index, which the drop handler parses back.
-				string cardNameI=i.ToString();
-				cardE[i].name=cardNameI;
+				cardE[i].name=i.ToString();
 				i++;
 			}
 		
@@ -2021,7 +2018,7 @@ public class NewCreateCardPrefab : MonoBehaviour {
 	/// setting player here also tags those entries in cardAll.
 	/// </summary>
 	void randomCard(){
-		Card temp = new Card ();
+		Card temp;
 		for (int i=0; i<64; i++) {
 			int random1=UnityEngine.Random.Range(0,32);
 			int random2=UnityEngine.Random.Range(0,32);
@@ -2034,18 +2031,14 @@ public class NewCreateCardPrefab : MonoBehaviour {
 		// The human hand stays in deal order. cardIniz lays it out index by index, so youPlayer[i]
 		// and cardE[i] must keep matching positions.
 		while (node<8){
-			Card cardNew = new Card ();
-			cardNew=cardAll[x];
-			youPlayer.Add(cardNew);
+			youPlayer.Add(cardAll[x]);
 			youPlayer[node].player=0;
 			node++;
 			x++;
 		}
 		int left=0;
 		while (left<8){
-			Card cardNew = new Card ();
-			cardNew=cardAll[x];
-			leftPlayer.Add(cardNew);
+			leftPlayer.Add(cardAll[x]);
 			leftPlayer[left].player=1;
 			left++;
 			x++;
@@ -2053,18 +2046,14 @@ public class NewCreateCardPrefab : MonoBehaviour {
 		}
 		int up=0;
 		while (up<8){
-			Card cardNew = new Card ();
-			cardNew=cardAll[x];
-			upPlayer.Add(cardNew);
+			upPlayer.Add(cardAll[x]);
 			upPlayer[up].player=2;
 			up++;
 			x++;
 		}
 		int right=0;
 		while (right<8){
-			Card cardNew = new Card ();
-			cardNew=cardAll[x];
-			rightPlayer.Add(cardNew);
+			rightPlayer.Add(cardAll[x]);
 			rightPlayer[right].player=3;
 			right++;
 			x++;
@@ -2072,9 +2061,9 @@ public class NewCreateCardPrefab : MonoBehaviour {
 		// The computer hands are sorted by suit first. List.Sort is not a stable sort, so the
 		// bubble passes that follow then order each suit by value. Example: 9,7,8 of one suit end
 		// up as 7,8,9.
-		leftPlayer.Sort((a, b) => ((int)a.color).CompareTo ((int)b.color));
-		upPlayer.Sort((a, b) => ((int)a.color).CompareTo ((int)b.color));
-		rightPlayer.Sort((a, b) => ((int)a.color).CompareTo ((int)b.color));
+		leftPlayer.Sort((a, b) => a.color.CompareTo (b.color));
+		upPlayer.Sort((a, b) => a.color.CompareTo (b.color));
+		rightPlayer.Sort((a, b) => a.color.CompareTo (b.color));
 		// Swaps only neighbours of the same suit. This keeps the suit grouping from Sort and
 		// orders values within each group. It works on any hand size; with 8 cards it makes 7
 		// passes.
