@@ -248,23 +248,23 @@ public class ButtonScript : MonoBehaviour
         background.transform.localScale = new Vector3(sx, sy, 1);
         background.name = "background";
 
-        // z is texture pixels per world unit when the texture is stretched to full view width.
-        // Dividing the texture height by z keeps the image's proportions. Example: 1024 px wide
+        // Texture pixels per world unit when the texture is stretched to full view width.
+        // Dividing the texture height by it keeps the image's proportions. Example: 1024 px wide
         // over 16 units gives 64 px per unit, so a 256 px height becomes 4 units.
-        float z = (float)bigPlancaRed.mainTexture.width / (float)sx;
+        float pixelsPerUnit = bigPlancaRed.mainTexture.width / sx;
 
-        bigPlanka.transform.localScale = new Vector3(sx, (float)bigPlancaRed.mainTexture.height / z, 1);
+        bigPlanka.transform.localScale = new Vector3(sx, bigPlancaRed.mainTexture.height / pixelsPerUnit, 1);
         // Centres the plank half its height above the bottom of the view, so its lower edge sits
         // on the screen's bottom edge.
-        bigPlanka.transform.position = new Vector3(0, -Camera.mainCamera.orthographicSize + ((float)bigPlancaRed.mainTexture.height / z) / 2, 17);
+        bigPlanka.transform.position = new Vector3(0, -Camera.mainCamera.orthographicSize + (bigPlancaRed.mainTexture.height / pixelsPerUnit) / 2, 17);
         bigPlanka.name = "bigPlanka";
 
-        float z1 = (float)smallPlankaMaterial1.mainTexture.width / (float)sx;
+        float pixelsPerUnitSmall = smallPlankaMaterial1.mainTexture.width / sx;
         smallPlanka = Instantiate(bgPref) as GameObject;
         smallPlanka.renderer.material = smallPlankaMaterial1;
 
-        smallPlanka.transform.localScale = new Vector3(sx, (float)smallPlankaMaterial1.mainTexture.height / z1, 1);
-        smallPlanka.transform.position = new Vector3(0, -Camera.mainCamera.orthographicSize + ((float)smallPlankaMaterial1.mainTexture.height / z1) / 2, 15);
+        smallPlanka.transform.localScale = new Vector3(sx, smallPlankaMaterial1.mainTexture.height / pixelsPerUnitSmall, 1);
+        smallPlanka.transform.position = new Vector3(0, -Camera.mainCamera.orthographicSize + (smallPlankaMaterial1.mainTexture.height / pixelsPerUnitSmall) / 2, 15);
         smallPlanka.name = "smallPlanka";
 
         createShirds();
@@ -373,32 +373,32 @@ public class ButtonScript : MonoBehaviour
     {
         /*левый щит, резкт загиб*/
         float distZToCard = 18;
-        float acat = NewCreateCardPrefab.heightCard;
-        float PI = 1.12f;
+        float heightCard = NewCreateCardPrefab.heightCard;
+        float sideRatio = 1.12f;
 
-        float widthShird = acat / PI;
-        float acat2 = NewCreateCardPrefab.widthCard;
-        float PI2 = 1.58f;
-        float heightShirt = acat2 * PI2;
+        float widthShird = heightCard / sideRatio;
+        float widthCard = NewCreateCardPrefab.widthCard;
+        float upRatio = 1.58f;
+        float heightShirt = widthCard * upRatio;
 
         // Centred on the left view edge, so half of the piece is off screen. The right piece
         // mirrors this at +sx/2.
         Vector3 point1 = new Vector3(-sx / 2.0f,
-                                    acat / 2.0f,
+                                    heightCard / 2.0f,
                                     distZToCard);
         Quaternion quaternion = Quaternion.Euler(0.0F, 0.0F, 0.0F);
 
         leftShirt = Instantiate(bgPref, point1, quaternion) as GameObject;
         // A negative x scale mirrors the quad horizontally.
-        leftShirt.transform.localScale = new Vector3(-widthShird, acat, 1);
+        leftShirt.transform.localScale = new Vector3(-widthShird, heightCard, 1);
         leftShirt.name = "leftShird";
 
         Vector3 point2 = new Vector3(sx / 2.0f,
-                                     acat / 2.0f,
+                                     heightCard / 2.0f,
                                      distZToCard);
 
         rightShirt = Instantiate(bgPref, point2, quaternion) as GameObject;
-        rightShirt.transform.localScale = new Vector3(-widthShird, acat, 1);
+        rightShirt.transform.localScale = new Vector3(-widthShird, heightCard, 1);
         rightShirt.name = "rightShird";
 
         // Centred 0.15 of its height above the top edge, so its lower edge is at orthographicSize
@@ -408,7 +408,7 @@ public class ButtonScript : MonoBehaviour
                                      distZToCard);
 
         upShirt = Instantiate(bgPref, point3, quaternion) as GameObject;
-        upShirt.transform.localScale = new Vector3(-acat2, heightShirt, 1);
+        upShirt.transform.localScale = new Vector3(-widthCard, heightShirt, 1);
         upShirt.name = "upShird";
     }
 
@@ -469,35 +469,34 @@ public class ButtonScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Note that heightRect goes into the Rect's width slot and widthRect into its height slot. The
-    /// button is width/8 wide and height/13 tall, and it sits width/16 from the right edge.
+    /// The button is width/8 wide and height/13 tall, and it sits width/16 from the right edge.
     /// </summary>
     Rect GetRectPause()
     {
-        float heightRect = Screen.width / 8;
+        float widthRect = Screen.width / 8;
         float space = Screen.width / 16;
-        float widthRect = Screen.height / 13;
+        float heightRect = Screen.height / 13;
         float spaceH = Screen.height / 26;
 
-        float x = Screen.width - heightRect - space;
+        float x = Screen.width - widthRect - space;
         float y = spaceH;
 
-        return new Rect(x, y, heightRect, widthRect);
+        return new Rect(x, y, widthRect, heightRect);
     }
 
     Rect GetRectSound()
     {
-        float heightRect = Screen.width / 8;
+        float widthRect = Screen.width / 8;
         // The sound button sits one button width plus width/32 further left than the pause button,
         // so the two never overlap.
         float space = Screen.width / 16 + Screen.width / 8 + Screen.width / 32;
-        float widthRect = Screen.height / 13;
+        float heightRect = Screen.height / 13;
         float spaceH = Screen.height / 26;
 
-        float x = Screen.width - heightRect - space;
+        float x = Screen.width - widthRect - space;
         float y = spaceH;
 
-        return new Rect(x, y, heightRect, widthRect);
+        return new Rect(x, y, widthRect, heightRect);
     }
 
     /*
