@@ -186,7 +186,7 @@ public class gameManager : MonoBehaviour
 	
 	public static float buttonHeight;
 	private float kButton;
-	private Material mainMenuBackgroundMaterialRed;
+	private Material mainMenuBackgroundMaterial;
 	private float kCamera;
 	public string[] buttonNames;
 	private string levelName;
@@ -281,25 +281,25 @@ public class gameManager : MonoBehaviour
 		rectScrollViewSize = new Rect(0f, 0f, 200,0f); 
 		rectLoading = GetRectLoading();
 		
-		int _t = Screen.height / 16;
-		rList = new Rect(0, 0, Screen.width - Screen.width/4 - Screen.width/8, _t); 
-		rList2 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t = _t + Screen.height / 16;
-		rList3 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t = _t + Screen.height / 16;
-		rList4 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t = _t + Screen.height / 16;
-		rList5 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t = _t + Screen.height / 16 + Screen.height / 32;
-		rList6 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t =  _t + Screen.height / 16;
-		rList7 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t =  _t + Screen.height / 16;
-		rList8 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t = _t + Screen.height / 16;
-		rList9 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
-		_t = _t + Screen.height / 16;
-		rList10 = new Rect(0, _t, Screen.width - Screen.width/4 - Screen.width/8, _t + Screen.height / 16);
+		int rowTop = Screen.height / 16;
+		rList = new Rect(0, 0, Screen.width - Screen.width/4 - Screen.width/8, rowTop); 
+		rList2 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop = rowTop + Screen.height / 16;
+		rList3 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop = rowTop + Screen.height / 16;
+		rList4 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop = rowTop + Screen.height / 16;
+		rList5 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop = rowTop + Screen.height / 16 + Screen.height / 32;
+		rList6 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop =  rowTop + Screen.height / 16;
+		rList7 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop =  rowTop + Screen.height / 16;
+		rList8 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop = rowTop + Screen.height / 16;
+		rList9 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
+		rowTop = rowTop + Screen.height / 16;
+		rList10 = new Rect(0, rowTop, Screen.width - Screen.width/4 - Screen.width/8, rowTop + Screen.height / 16);
 		
 		GetOption();
 		
@@ -382,10 +382,8 @@ public class gameManager : MonoBehaviour
 		strNo = Conf.GetLocalGUIString("no");
 		
 		gameModeRoundNames.Clear();
-		string tmpString = null;
 		for (int i = 1; i <= 14; i++) {
-			tmpString = "gameModRoundName" + i;
-			gameModeRoundNames.Add(Conf.GetLocalGUIString(tmpString));
+			gameModeRoundNames.Add(Conf.GetLocalGUIString("gameModRoundName" + i));
 		}
 		
 		background = Instantiate(bgPref) as GameObject;
@@ -398,15 +396,13 @@ public class gameManager : MonoBehaviour
 		blackScreenOb.SetActive(false);
 		
 		
-		float speedHeightW = textureNameGame.width;
-		float mw = speedHeightW / Screen.width;
-		positionNameGame = new Rect(Screen.width / 8, Screen.height / 2 - Screen.height / 8 + Screen.height / 32, Screen.width * 0.75f, (textureNameGame.height)*.75f/mw);
+		float nameGameWidth = textureNameGame.width;
+		float nameGameScale = nameGameWidth / Screen.width;
+		positionNameGame = new Rect(Screen.width / 8, Screen.height / 2 - Screen.height / 8 + Screen.height / 32, Screen.width * 0.75f, (textureNameGame.height)*.75f/nameGameScale);
 		
 		
 		float mLogoCompany = textureLogoCompany.width;
 		float mLogoCompanyH = textureLogoCompany.height;
-		float mLogoCompanygetScreenWidth = mLogoCompany / Screen.width;
-		float mLogoCompanygetScreenHeight = mLogoCompanyH / Screen.height;
 		float compareLogo = mLogoCompany / mLogoCompanyH;
 		
 		windowRectInfo = new Rect(0, 0,Screen.width,Screen.height);		
@@ -443,19 +439,19 @@ public class gameManager : MonoBehaviour
 			switch (themeMenuBackground)
 			{
 			case 1:
-				mainMenuBackgroundMaterialRed = greenMainMenuBackground;
+				mainMenuBackgroundMaterial = greenMainMenuBackground;
 				ButtonScript.toggleThemeG = ButtonScript.setHard();
 				break;
 			case 2:
-				mainMenuBackgroundMaterialRed = blueMainMenuBackground;
+				mainMenuBackgroundMaterial = blueMainMenuBackground;
 				ButtonScript.toggleThemeB = ButtonScript.setHard();
 				break;
 			case 3:
-				mainMenuBackgroundMaterialRed = redMainMenuBackground;
+				mainMenuBackgroundMaterial = redMainMenuBackground;
 				ButtonScript.toggleThemeR = ButtonScript.setHard();
 				break;
 			default:
-				mainMenuBackgroundMaterialRed = redMainMenuBackground;
+				mainMenuBackgroundMaterial = redMainMenuBackground;
 				ButtonScript.toggleThemeR = ButtonScript.setHard();
 				break;
 			}
@@ -477,10 +473,10 @@ public class gameManager : MonoBehaviour
 			}
 			
 			
-			background.renderer.material = mainMenuBackgroundMaterialRed;
-			float speedWidth = mainMenuBackgroundMaterialRed.mainTexture.width;
-			float speedHeight = mainMenuBackgroundMaterialRed.mainTexture.height;
-			float compare = speedWidth / speedHeight;
+			background.renderer.material = mainMenuBackgroundMaterial;
+			float textureWidth = mainMenuBackgroundMaterial.mainTexture.width;
+			float textureHeight = mainMenuBackgroundMaterial.mainTexture.height;
+			float compare = textureWidth / textureHeight;
 			background.transform.position = new Vector3(0, 0, 2);
 			
 			if (compare >= kCamera) {
@@ -980,11 +976,11 @@ public class gameManager : MonoBehaviour
 	
 	private Rect GetRectGameLable()
 	{
-		float t = buttonHeight;
+		float y = buttonHeight;
 		float x = Screen.width / 2;
 		float posX = Screen.width / 4 - Screen.width / 8 - Screen.width / 16;
 		float posY = Screen.height / 4 - Screen.height / 8 - Screen.height / 16;
-		return new Rect(posX, posY, x, t);
+		return new Rect(posX, posY, x, y);
 	}
 	
 	private Rect GetRectContinueGame()
@@ -1007,11 +1003,11 @@ public class gameManager : MonoBehaviour
 	
 	private Rect GetRectScrollViewScores()
 	{
-		float x1 = Screen.height - Screen.height / 4 - Screen.height / 16 - Screen.height / 32;
-		float x2 = Screen.width - Screen.width / 4 - Screen.width / 16;
+		float y = Screen.height - Screen.height / 4 - Screen.height / 16 - Screen.height / 32;
+		float x = Screen.width - Screen.width / 4 - Screen.width / 16;
 		float posX = Screen.width / 2 - Screen.width / 4 - Screen.width / 16 - Screen.height / 16;
 		float posY = Screen.height / 16;
-		return new Rect(posX, posY, x2, x1);
+		return new Rect(posX, posY, x, y);
 	}
 	
 	private Rect GetRectBack()
@@ -1118,8 +1114,8 @@ public class gameManager : MonoBehaviour
     {
         float x = Screen.height / 8;
         float y = x;
-        float posX = Screen.width - x * 1f;
-        float posY = Screen.height - x * 1f;
+        float posX = Screen.width - x;
+        float posY = Screen.height - x;
         return new Rect(posX, posY, y, x);
     }
 
