@@ -43,22 +43,22 @@ public class PlayerCardValue : MonoBehaviour {
         int maxCardNumber = 0; //максимальное значение карты в руке ИИ
         // Starts far above any color count, so the first card always passes the shorter-or-equal
         // color test in the loop below.
-        int maxCardNumberOhYea = 9999999;
-        int queenOfHeartsIIandJackOfDiamondsII = -1;
-        int QueenOffHearts = -1;
-        int kingCard = -1;
-        int krestIIorODIIorPiki = -1;
+        int maxCardColorCount = 9999999;
+        int kingOfHeartsCard = -1;
+        int jackOrKingCard = -1;
+        int queenCard = -1;
+        int penaltyCard = -1;
 
-        // 9999999 in koloda and temp2 means no qualifying card yet, and the fallback branches test
-        // for that exact value. Setting 99 afterwards makes the fallback fire once but still lets
+        // 9999999 in minCardColorCount and minCardColorNoHeartsCount means no qualifying card yet,
+        // and the fallback branches test for that exact value. Setting 99 afterwards makes the fallback fire once but still lets
         // any later qualifying card override it, as long as a color holds at most 99 cards.
-        int koloda = 9999999;
-        int cardNumber = 9999999;
-        int cardNumberForShit = 0;
-        int cardNumberOfShit = 9999999;
+        int minCardColorCount = 9999999;
+        int minCardNumber = 9999999;
+        int maxCardNumberNoHearts = 0;
+        int minCardNumberNoHearts = 9999999;
 
-        int temp2 = 9999999;
-        int temp3 = 9999999;
+        int minCardColorNoHeartsCount = 9999999;
+        int maxCardColorNoHeartsCount = 9999999;
 
         // Each assignment to nachOchk is followed by its return. So when control reaches the final
         // return it still holds 0, and the bot plays the first card.
@@ -77,9 +77,9 @@ public class PlayerCardValue : MonoBehaviour {
         // card always sets it; an empty hand leaves 0.
         for (int i = 0; i < playerCards.Count; i++) {
             if (playerCards[i].value >= maxCardNumber) {
-                if (maxCardNumberOhYea >= coutOf(playerCards, playerCards[i].color)) {
+                if (maxCardColorCount >= coutOf(playerCards, playerCards[i].color)) {
                     maxCardNumber = playerCards[i].value;
-                    maxCardNumberOhYea = coutOf(playerCards, playerCards[i].color);
+                    maxCardColorCount = coutOf(playerCards, playerCards[i].color);
                     maxCardColor = playerCards[i].color;
                 }
             }
@@ -89,10 +89,10 @@ public class PlayerCardValue : MonoBehaviour {
 		// drops exactly the last block, which holds only because color 4 sorts last. A hand
 		// holding only color 4 leaves maxCardColorNoHearts at 0.
 		for (int i = 0; i < playerCards.Count - coutOf(playerCards, 4); i++) {
-            if (playerCards[i].value >= cardNumberForShit) {
-                if (temp3 >= coutOf(playerCards, playerCards[i].color)) {
-                    temp3 = coutOf(playerCards, playerCards[i].color);
-                    cardNumberForShit = playerCards[i].value;
+            if (playerCards[i].value >= maxCardNumberNoHearts) {
+                if (maxCardColorNoHeartsCount >= coutOf(playerCards, playerCards[i].color)) {
+                    maxCardColorNoHeartsCount = coutOf(playerCards, playerCards[i].color);
+                    maxCardNumberNoHearts = playerCards[i].value;
                     maxCardColorNoHearts = playerCards[i].color;
                 }
             }
@@ -102,25 +102,25 @@ public class PlayerCardValue : MonoBehaviour {
         // those holding a card under 11, with ties going to the later color. If no card is under
         // 11 it stays 0, and every branch keyed on it returns nothing.
         for (int i = 0; i < playerCards.Count; i++) {
-            if (playerCards[i].value < 11 && coutOf(playerCards, playerCards[i].color) <= koloda) {
-                koloda = coutOf(playerCards, playerCards[i].color);
+            if (playerCards[i].value < 11 && coutOf(playerCards, playerCards[i].color) <= minCardColorCount) {
+                minCardColorCount = coutOf(playerCards, playerCards[i].color);
                 minCardColor = playerCards[i].color;
-            } else if (playerCards[i].value < 11 && cardNumber > playerCards[i].value && koloda == 9999999) {
+            } else if (playerCards[i].value < 11 && minCardNumber > playerCards[i].value && minCardColorCount == 9999999) {
                 minCardColor = playerCards[i].color;
-                koloda = 99;
-                cardNumber = playerCards[i].value;
+                minCardColorCount = 99;
+                minCardNumber = playerCards[i].value;
             }
         }
 		// Picks minCardColorNoHearts the same way, but without color 4 and with a limit of 10: the
 		// shortest color holding a card under 10.
 		for (int i = 0; i < playerCards.Count - coutOf(playerCards, 4); i++) {
-            if (playerCards[i].value < 10 && coutOf(playerCards, playerCards[i].color) <= temp2) {
-                temp2 = coutOf(playerCards, playerCards[i].color);
+            if (playerCards[i].value < 10 && coutOf(playerCards, playerCards[i].color) <= minCardColorNoHeartsCount) {
+                minCardColorNoHeartsCount = coutOf(playerCards, playerCards[i].color);
                 minCardColorNoHearts = playerCards[i].color;
-            } else if (playerCards[i].value >= 10 && cardNumberOfShit > playerCards[i].value && temp2 == 9999999) {
+            } else if (playerCards[i].value >= 10 && minCardNumberNoHearts > playerCards[i].value && minCardColorNoHeartsCount == 9999999) {
                 minCardColorNoHearts = playerCards[i].color;
-                temp2 = 99;
-                cardNumberOfShit = playerCards[i].value;
+                minCardColorNoHeartsCount = 99;
+                minCardNumberNoHearts = playerCards[i].value;
             }
         }
 		// && binds tighter than ||. The smart rules run for difficulty 1 only in seat 1, for
@@ -369,11 +369,11 @@ public class PlayerCardValue : MonoBehaviour {
 					}
 					break;
 				case 2: // Игра Гуфа
-					// QueenOffHearts is the first card valued 11 or 13 in hand order, of any
+					// jackOrKingCard is the first card valued 11 or 13 in hand order, of any
 					// color, or -1 if there is none.
 					for (int i = 0; i < playerCards.Count; i++) {
 						if (playerCards[i].value == 11 || playerCards[i].value == 13) {
-							QueenOffHearts = i;
+							jackOrKingCard = i;
 							break;
 						}
 					}
@@ -431,8 +431,8 @@ public class PlayerCardValue : MonoBehaviour {
 						} else {
 							// When void, this card is discarded before the highest card of
 							// maxCardColor.
-							if (QueenOffHearts != -1) {
-								return QueenOffHearts;
+							if (jackOrKingCard != -1) {
+								return jackOrKingCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -493,8 +493,8 @@ public class PlayerCardValue : MonoBehaviour {
 								return nachOchk;
 							}
 						} else {
-							if (QueenOffHearts != -1) {
-								return QueenOffHearts;
+							if (jackOrKingCard != -1) {
+								return jackOrKingCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -602,8 +602,8 @@ public class PlayerCardValue : MonoBehaviour {
 								return nachOchk;
 							}
 						} else {
-							if (QueenOffHearts != -1) {
-								return QueenOffHearts;
+							if (jackOrKingCard != -1) {
+								return jackOrKingCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -622,11 +622,11 @@ public class PlayerCardValue : MonoBehaviour {
 					}
 					break;
 				case 3: // Игра Черва
-					// kingCard is the first card valued 12 in hand order, of any color, or -1 if
+					// queenCard is the first card valued 12 in hand order, of any color, or -1 if
 					// there is none.
 					for (int i = 0; i < playerCards.Count; i++) {
 						if (playerCards[i].value == 12) {
-							kingCard = i;
+							queenCard = i;
 							break;
 						}
 					}
@@ -682,8 +682,8 @@ public class PlayerCardValue : MonoBehaviour {
 							}
 						} else {
 							// When void, the value-12 card goes before any other discard.
-							if (kingCard != -1) {
-								return kingCard;
+							if (queenCard != -1) {
+								return queenCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -744,8 +744,8 @@ public class PlayerCardValue : MonoBehaviour {
 								return nachOchk;
 							}
 						} else {
-							if (kingCard != -1) {
-								return kingCard;
+							if (queenCard != -1) {
+								return queenCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -851,8 +851,8 @@ public class PlayerCardValue : MonoBehaviour {
 								return nachOchk;
 							}
 						} else {
-							if (kingCard != -1) {
-								return kingCard;
+							if (queenCard != -1) {
+								return queenCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -1121,7 +1121,7 @@ public class PlayerCardValue : MonoBehaviour {
 					if (coutOf(playerCards, 4) != 0) {
 						for (int i = coutOf(playerCards, 1) + coutOf(playerCards, 2) + coutOf(playerCards, 3); i < playerCards.Count; i++) {
 							if (playerCards[i].value == 13) {
-								queenOfHeartsIIandJackOfDiamondsII = i;
+								kingOfHeartsCard = i;
 							}
 						}
 					}
@@ -1193,8 +1193,8 @@ public class PlayerCardValue : MonoBehaviour {
 							}
 						} else {
 							// When void, that value-13 color-4 card is shed first.
-							if (queenOfHeartsIIandJackOfDiamondsII != -1) {
-								return queenOfHeartsIIandJackOfDiamondsII;
+							if (kingOfHeartsCard != -1) {
+								return kingOfHeartsCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -1255,8 +1255,8 @@ public class PlayerCardValue : MonoBehaviour {
 								return nachOchk;
 							}
 						} else {
-							if (queenOfHeartsIIandJackOfDiamondsII != -1) {
-								return queenOfHeartsIIandJackOfDiamondsII;
+							if (kingOfHeartsCard != -1) {
+								return kingOfHeartsCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -1349,8 +1349,8 @@ public class PlayerCardValue : MonoBehaviour {
 								}
 							}
 						} else {
-							if (queenOfHeartsIIandJackOfDiamondsII != -1) {
-								return queenOfHeartsIIandJackOfDiamondsII;
+							if (kingOfHeartsCard != -1) {
+								return kingOfHeartsCard;
 							}
 							if (maxCardColor == 1) {
 								nachOchk = coutOf(playerCards, 1) - 1;
@@ -1369,30 +1369,30 @@ public class PlayerCardValue : MonoBehaviour {
 					}
 					break;
 				case 7: // Игра Колючий туз
-					// krestIIorODIIorPiki is chosen in priority order. First a color-4 card valued
+					// penaltyCard is chosen in priority order. First a color-4 card valued
 					// 13, else the value-12 card placed last in hand, else the card valued 11 or
 					// 13 placed last. It is -1 if none exists.
 					if (coutOf(playerCards, 4) != 0) {
 						for (int i = coutOf(playerCards, 1) + coutOf(playerCards, 2) + coutOf(playerCards, 3); i < playerCards.Count; i++) {
 							if (playerCards[i].value == 13) {
-								krestIIorODIIorPiki = i;
+								penaltyCard = i;
 							}
 						}
 					}
-					if (krestIIorODIIorPiki == -1) {
+					if (penaltyCard == -1) {
 						// Scans from the end and stops at the first match, so the highest-placed
 						// card wins.
 						for (int i = playerCards.Count - 1; i > -1; i--) {
 							if (playerCards[i].value == 12) {
-								krestIIorODIIorPiki = i;
+								penaltyCard = i;
 								break;
 							}
 						}
 					}//проверка на короля
-					if (krestIIorODIIorPiki == -1) {
+					if (penaltyCard == -1) {
 						for (int i = playerCards.Count - 1; i > -1; i--) {
                             if (playerCards[i].value == 11 || playerCards[i].value == 13) {
-								krestIIorODIIorPiki = i;
+								penaltyCard = i;
 								break;
 							}
 						}
@@ -1465,8 +1465,8 @@ public class PlayerCardValue : MonoBehaviour {
 						} else {
 							// Void discards go in this order: the card picked above, then the
 							// highest color-4 card, then the highest card of maxCardColor.
-							if (krestIIorODIIorPiki != -1) {
-								return krestIIorODIIorPiki;
+							if (penaltyCard != -1) {
+								return penaltyCard;
 							}
 							if (coutOf(playerCards, 4) != 0) {
 								return playerCards.Count - 1;
@@ -1530,8 +1530,8 @@ public class PlayerCardValue : MonoBehaviour {
 								return nachOchk;
 							}
 						} else {
-							if (krestIIorODIIorPiki != -1) {
-								return krestIIorODIIorPiki;
+							if (penaltyCard != -1) {
+								return penaltyCard;
 							}
 							if (coutOf(playerCards, 4) != 0) {
 								return playerCards.Count - 1;
@@ -1625,8 +1625,8 @@ public class PlayerCardValue : MonoBehaviour {
 								}
 							}
 						} else {
-							if (krestIIorODIIorPiki != -1) {
-								return krestIIorODIIorPiki;
+							if (penaltyCard != -1) {
+								return penaltyCard;
 							}
 							if (coutOf(playerCards, 4) != 0) {
 								return playerCards.Count - 1;
