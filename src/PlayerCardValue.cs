@@ -50,8 +50,9 @@ public class PlayerCardValue : MonoBehaviour {
         int penaltyCard = -1;
 
         // 9999999 in minCardColorCount and minCardColorNoHeartsCount means no qualifying card yet,
-        // and the fallback branches test for that exact value. Setting 99 afterwards makes the fallback fire once but still lets
-        // any later qualifying card override it, as long as a color holds at most 99 cards.
+        // and the fallback branches test for that exact value. Setting 99 afterwards makes the
+        // fallback fire once but still lets any later qualifying card override it, as long as a
+        // color holds at most 99 cards.
         int minCardColorCount = 9999999;
         int minCardNumber = 9999999;
         int maxCardNumberNoHearts = 0;
